@@ -109,7 +109,7 @@ namespace Opsive.Shared.Utility
         /// <summary>
         /// Sorts this slice of the list / array.
         /// </summary>
-        public void Sort(T[] array, Comparer<T> comparer) => Array.Sort(array, m_Start, m_End, comparer);
+        public void Sort(T[] array, Comparer<T> comparer) => Array.Sort(array, m_Start, Count, comparer);
 
         /// <summary>
         /// Copy the elements of this slice into the given array, resizing the array if necessary.
@@ -152,7 +152,7 @@ namespace Opsive.Shared.Utility
 
             for (int i = m_Start; i < m_End; i++)
             {
-                result[i - m_Start] = m_List[i];
+                result[i - m_Start] = this[i - m_Start];
             }
 
             return result;

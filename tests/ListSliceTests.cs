@@ -16,11 +16,13 @@ public class ListSliceTests
     }
 
     [Fact]
-    public void NewSliceTakesIndicesOfTheUnderlyingList()
+    public void NewSliceTakesIndicesOfTheSlice()
     {
         ListSlice<int> slice = (s_Items, 2, 5);
         var newSlice = slice.NewSlice(1, 3);
-        Assert.Equal(new[] { 11, 12 }, newSlice.ToArray());
+        Assert.Equal(new[] { 13, 14 }, newSlice.ToArray());
+        ListSlice<int> one = 42;
+        Assert.Equal(new[] { 42 }, one.NewSlice(0, 1).ToArray());
     }
 
     [Fact]

@@ -30,6 +30,11 @@ public class ResizableArrayTests
         Assert.Equal(5, sparse.Count);
         Assert.Equal(new[] { 1, 0, 0, 0, 9 }, sparse.Array);
         Assert.Throws<ArgumentException>(() => sparse.Insert(-1, 2));
+
+        var roomy = new ResizableArray<int>(4);
+        roomy.Add(1);
+        roomy.Insert(2, 9);
+        Assert.Equal(new[] { 1, 0, 9 }, roomy);
     }
 
     [Fact]

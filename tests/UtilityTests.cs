@@ -23,6 +23,11 @@ public class UtilityTests
         public string Public = "kept";
     }
 
+    private class Grouped
+    {
+        [Group("Stats"), ReflectedType(typeof(object))] public object m_Field;
+    }
+
     [Fact]
     public void GenericObjectPoolReturnsPooledObjectsElseNewOnes()
     {
@@ -80,6 +85,14 @@ public class UtilityTests
     private static object[] Fields(Sample sample)
     {
         return new[] { sample.Public, ReflectionUtility.GetNonPublicField(sample, "m_Serialized"), ReflectionUtility.GetNonPublicField(sample, "m_Hidden") };
+    }
+
+    [Fact]
+    public void GroupAndReflectedTypeAttributesMarkFields()
+    {
+        var field = typeof(Grouped).GetField("m_Field");
+        Assert.Equal("Stats", field.GetCustomAttributes(typeof(Group), false).Cast<Group>().Single().Name);
+        Assert.Equal(typeof(object), field.GetCustomAttributes(typeof(ReflectedTypeAttribute), false).Cast<ReflectedTypeAttribute>().Single().ReturnType);
     }
 
     [Fact]

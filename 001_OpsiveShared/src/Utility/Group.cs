@@ -5,7 +5,7 @@ namespace Opsive.Shared.Utility
     /// <summary>
     /// Groups fields together within the inspector. Must be used along with DrawWithUOS and GroupEnd.
     /// </summary>
-    [AttributeUsage(AttributeTargets.Class, AllowMultiple = false, Inherited = false)]
+    [AttributeUsage(AttributeTargets.Field, AllowMultiple = false, Inherited = false)]
     public class Group : Attribute
     {
         /// <summary>
@@ -14,7 +14,7 @@ namespace Opsive.Shared.Utility
         public string Name { get { return m_Name; } }
 
         /// <summary>
-        /// The attribute usage limits this to classes, with one per class and no inheritance. The
+        /// The attribute usage limits this to fields, with one per field and no inheritance. The
         /// name is kept as passed.
         /// </summary>
         private string m_Name;

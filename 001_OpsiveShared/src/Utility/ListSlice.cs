@@ -102,9 +102,9 @@ namespace Opsive.Shared.Utility
 
 
         /// <summary>
-        /// Takes a slice of the current slice.
+        /// Takes a slice of the current slice. The indices are relative to this slice's start.
         /// </summary>
-        public ListSlice<T> NewSlice(int startIndex, int endIndex) => new ListSlice<T>(m_List, startIndex, endIndex);
+        public ListSlice<T> NewSlice(int startIndex, int endIndex) => (m_SingleElementList && startIndex < endIndex) ? this : new ListSlice<T>(m_List, m_Start + startIndex, m_Start + endIndex);
 
         /// <summary>
         /// Sorts this slice of the list / array.

@@ -5,7 +5,7 @@ namespace Opsive.Shared.Utility
     /// <summary>
     /// Adding this attribute will force the inspector to display dropdown menu to let the developer choose a reference.
     /// </summary>
-    [AttributeUsage(AttributeTargets.Interface, AllowMultiple = true, Inherited = false)]
+    [AttributeUsage(AttributeTargets.Field, AllowMultiple = true, Inherited = false)]
     public class ReflectedTypeAttribute : Attribute
     {
         /// <summary>

@@ -232,6 +232,8 @@ namespace Opsive.Shared.Utility
                 // gives length 5 and count 5.
                 System.Array.Resize(ref m_Array, index + 1);
                 m_Count = index + 1;
+            } else if (index > m_Count) { // The index is past the count but within the capacity. The count jumps to index + 1 as above.
+                m_Count = index + 1;
             } else { // The new index isn't outside the capacity. Use the same capacity but add the item as another item will grow the array.
                 // Appending a copy of the last item (or default when empty) raises the count by
                 // one and grows storage if needed. The loop below then shifts items right from the

@@ -30,7 +30,7 @@ namespace Opsive.Shared.Utility
             // Builds 30 random high bits shifted left by 2, plus 2 random low bits. For example,
             // diversity 5 and source 3 give (5 << 2) | 3 = 23. diversity is below 2^30, so the
             // shift stays a positive int before the cast.
-            int diversity = Random.Next((1 << 30));
+            int diversity = Random.Next(1 << 30);
             uint source = (uint)Random.Next(4);
             return (uint)(diversity << 2) | source;
         }

@@ -34,7 +34,7 @@ namespace Opsive.Shared.Utility
         /// <param name="resultCopy">The array to copy the elements into (gets resized if necessary).</param>
         /// <typeparam name="T">The type of elements being copied.</typeparam>
         /// <returns>A ResizableArray of the given array.</returns>
-        public static ResizableArray<T>     Copy<T>(IReadOnlyList<T> list, ref T[] resultCopy)
+        public static ResizableArray<T> Copy<T>(IReadOnlyList<T> list, ref T[] resultCopy)
         {
             int count = 0;
             // A null list throws at list.Count. An empty list leaves resultCopy untouched and

@@ -406,7 +406,7 @@ namespace Opsive.Shared.Utility
         /// <returns>True if the ResizableArray contains the item.</returns>
         public bool Contains(T item)
         {
-            return !(IndexOf(item) == -1);
+            return IndexOf(item) != -1;
         }
 
         /// <summary>
